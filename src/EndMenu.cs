@@ -47,6 +47,8 @@ public class EndMenu : MonoBehaviour
 
 	private string winner;
 
+	private bool adTopShown;
+
 	private void Clock()
 	{
 		this.currentSecond++;
@@ -129,9 +131,10 @@ public class EndMenu : MonoBehaviour
 		{
 			GUI.Label(new Rect(37f, 128f, (float)(Screen.width / 2), (float)(Screen.height - 20)), this.winner, EndMenu.time);
 		}
-		// OnGUI can run many times within second 9, so this call may repeat during that second.
-		if (this.currentSecond == 9)
+		// OnGUI can run many times within second 9; the top ad is asked for once.
+		if (this.currentSecond == 9 && !this.adTopShown)
 		{
+			this.adTopShown = true;
 			Nativer.fun(Nativer.FUN_SHOW_AD_TOP);
 		}
 		// Buttons stay disabled until currentSecond passes 5.

@@ -86,6 +86,7 @@ public class MenuTests
 	{
 		Engine.Load(new EndMenu());
 		MenuTests.Run(() => Engine.Wait(9));
+		Assert.DoesNotContain("activity: disAdTop(\"\")", MenuTests.Run(Engine.Frame));
 		Assert.Equal(6, MenuTests.Run(() => Engine.Wait(1)).Count(line => line.StartsWith("label: ")));
 	}
 
