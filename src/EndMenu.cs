@@ -66,8 +66,8 @@ public class EndMenu : MonoBehaviour
 
 	private void Awake()
 	{
-		this.m_fScaleWidth = (float)Screen.width / this.m_fScreenWidth;
-		this.m_fScaleHeight = (float)Screen.height / this.m_fScreenHeight;
+		this.m_fScaleWidth = Screen.width / this.m_fScreenWidth;
+		this.m_fScaleHeight = Screen.height / this.m_fScreenHeight;
 		this.m_vScaleVector = new Vector3(this.m_fScaleWidth, this.m_fScaleHeight, 1f);
 		// Each stored value falls back to the field's current value, so missing keys give 0 or a
 		// null winner.
@@ -103,33 +103,33 @@ public class EndMenu : MonoBehaviour
 		// Player lines appear at seconds 2-4, a gap at 5, PC lines at 6-8, the winner after 9.
 		if (this.currentSecond > 1)
 		{
-			GUI.Label(new Rect((float)x, (float)num, (float)(Screen.width / 2), (float)(Screen.height - 20)), "Player Total Hits: " + this.playerTotalHits, EndMenu.time);
+			GUI.Label(new Rect(x, num, Screen.width / 2, Screen.height - 20), "Player Total Hits: " + this.playerTotalHits, EndMenu.time);
 		}
 		if (this.currentSecond > 2)
 		{
-			GUI.Label(new Rect((float)x, (float)(num + num2), (float)(Screen.width / 2), (float)(Screen.height - 20)), "Player Successful Hits: " + this.playerSuccessfulHits, EndMenu.time);
+			GUI.Label(new Rect(x, num + num2, Screen.width / 2, Screen.height - 20), "Player Successful Hits: " + this.playerSuccessfulHits, EndMenu.time);
 		}
 		if (this.currentSecond > 3)
 		{
-			GUI.Label(new Rect((float)x, (float)(num + num2 * 2), (float)(Screen.width / 2), (float)(Screen.height - 20)), "Player Effectivity: " + this.playerEffectivity + "%", EndMenu.time);
+			GUI.Label(new Rect(x, num + num2 * 2, Screen.width / 2, Screen.height - 20), "Player Effectivity: " + this.playerEffectivity + "%", EndMenu.time);
 		}
 		if (this.currentSecond > 5)
 		{
-			GUI.Label(new Rect((float)x, (float)(num + num2 * 3), (float)(Screen.width / 2), (float)(Screen.height - 20)), "PC AI Total Hits: " + this.enemyTotalHits, EndMenu.time);
+			GUI.Label(new Rect(x, num + num2 * 3, Screen.width / 2, Screen.height - 20), "PC AI Total Hits: " + this.enemyTotalHits, EndMenu.time);
 		}
 		if (this.currentSecond > 6)
 		{
-			GUI.Label(new Rect((float)x, (float)(num + num2 * 4), (float)(Screen.width / 2), (float)(Screen.height - 20)), "PC AI Successful Hits: " + this.enemySuccessfulHits, EndMenu.time);
+			GUI.Label(new Rect(x, num + num2 * 4, Screen.width / 2, Screen.height - 20), "PC AI Successful Hits: " + this.enemySuccessfulHits, EndMenu.time);
 		}
 		if (this.currentSecond > 7)
 		{
-			GUI.Label(new Rect((float)x, (float)(num + num2 * 5), (float)(Screen.width / 2), (float)(Screen.height - 20)), "PC AI Effectivity: " + this.enemyEffectivity + "%", EndMenu.time);
+			GUI.Label(new Rect(x, num + num2 * 5, Screen.width / 2, Screen.height - 20), "PC AI Effectivity: " + this.enemyEffectivity + "%", EndMenu.time);
 		}
 		EndMenu.time.normal.textColor = new Color(0f, 1f, 1f);
 		EndMenu.time.fontSize = 40;
 		if (this.currentSecond > 9)
 		{
-			GUI.Label(new Rect(37f, 128f, (float)(Screen.width / 2), (float)(Screen.height - 20)), this.winner, EndMenu.time);
+			GUI.Label(new Rect(37f, 128f, Screen.width / 2, Screen.height - 20), this.winner, EndMenu.time);
 		}
 		// OnGUI can run many times within second 9; the top ad is asked for once.
 		if (this.currentSecond == 9 && !this.adTopShown)

@@ -28,8 +28,8 @@ public class MainMenu : MonoBehaviour
 	private void Awake()
 	{
 		// Computed once in Awake, so a later change in screen size is not picked up.
-		this.m_fScaleWidth = (float)Screen.width / this.m_fScreenWidth;
-		this.m_fScaleHeight = (float)Screen.height / this.m_fScreenHeight;
+		this.m_fScaleWidth = Screen.width / this.m_fScreenWidth;
+		this.m_fScaleHeight = Screen.height / this.m_fScreenHeight;
 		this.m_vScaleVector = new Vector3(this.m_fScaleWidth, this.m_fScaleHeight, 1f);
 	}
 

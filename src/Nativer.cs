@@ -9,8 +9,8 @@ public class Nativer
 	public static Rect getCenterRect(float width, float height)
 	{
 		// Example: a 400-wide rect on a 1200-wide screen starts at x = 400.
-		float x = ((float)Screen.width - width) / 2f;
-		float y = ((float)Screen.height - height) / 2f;
+		float x = (Screen.width - width) / 2f;
+		float y = (Screen.height - height) / 2f;
 		return new Rect(x, y, width, height);
 	}
 
