@@ -80,9 +80,9 @@ public class EndMenu : MonoBehaviour
 		this.winner = PlayerPrefs.GetString("winner", this.winner);
 		// Counts visits to this screen; the rating prompt fires only on the second visit, never
 		// again.
-		int move = PlayerPrefs.GetInt("rated", 0) + 1;
-		PlayerPrefs.SetInt("rated", move);
-		if (move == 2)
+		int visits = PlayerPrefs.GetInt("rated", 0) + 1;
+		PlayerPrefs.SetInt("rated", visits);
+		if (visits == 2)
 		{
 			Nativer.fun(Nativer.FUN_SHOW_RATE);
 		}
@@ -98,32 +98,32 @@ public class EndMenu : MonoBehaviour
 		EndMenu.time.normal.textColor = new Color(1f, 1f, 1f);
 		EndMenu.time.fontSize = 40;
 		int x = 51;
-		int num = 284;
-		int num2 = 70;
+		int y = 284;
+		int lineSpacing = 70;
 		// Player lines appear at seconds 2-4, a gap at 5, PC lines at 6-8, the winner after 9.
 		if (this.currentSecond > 1)
 		{
-			GUI.Label(new Rect(x, num, Screen.width / 2, Screen.height - 20), "Player Total Hits: " + this.playerTotalHits, EndMenu.time);
+			GUI.Label(new Rect(x, y, Screen.width / 2, Screen.height - 20), "Player Total Hits: " + this.playerTotalHits, EndMenu.time);
 		}
 		if (this.currentSecond > 2)
 		{
-			GUI.Label(new Rect(x, num + num2, Screen.width / 2, Screen.height - 20), "Player Successful Hits: " + this.playerSuccessfulHits, EndMenu.time);
+			GUI.Label(new Rect(x, y + lineSpacing, Screen.width / 2, Screen.height - 20), "Player Successful Hits: " + this.playerSuccessfulHits, EndMenu.time);
 		}
 		if (this.currentSecond > 3)
 		{
-			GUI.Label(new Rect(x, num + num2 * 2, Screen.width / 2, Screen.height - 20), "Player Effectivity: " + this.playerEffectivity + "%", EndMenu.time);
+			GUI.Label(new Rect(x, y + lineSpacing * 2, Screen.width / 2, Screen.height - 20), "Player Effectivity: " + this.playerEffectivity + "%", EndMenu.time);
 		}
 		if (this.currentSecond > 5)
 		{
-			GUI.Label(new Rect(x, num + num2 * 3, Screen.width / 2, Screen.height - 20), "PC AI Total Hits: " + this.enemyTotalHits, EndMenu.time);
+			GUI.Label(new Rect(x, y + lineSpacing * 3, Screen.width / 2, Screen.height - 20), "PC AI Total Hits: " + this.enemyTotalHits, EndMenu.time);
 		}
 		if (this.currentSecond > 6)
 		{
-			GUI.Label(new Rect(x, num + num2 * 4, Screen.width / 2, Screen.height - 20), "PC AI Successful Hits: " + this.enemySuccessfulHits, EndMenu.time);
+			GUI.Label(new Rect(x, y + lineSpacing * 4, Screen.width / 2, Screen.height - 20), "PC AI Successful Hits: " + this.enemySuccessfulHits, EndMenu.time);
 		}
 		if (this.currentSecond > 7)
 		{
-			GUI.Label(new Rect(x, num + num2 * 5, Screen.width / 2, Screen.height - 20), "PC AI Effectivity: " + this.enemyEffectivity + "%", EndMenu.time);
+			GUI.Label(new Rect(x, y + lineSpacing * 5, Screen.width / 2, Screen.height - 20), "PC AI Effectivity: " + this.enemyEffectivity + "%", EndMenu.time);
 		}
 		EndMenu.time.normal.textColor = new Color(0f, 1f, 1f);
 		EndMenu.time.fontSize = 40;
