@@ -21,7 +21,7 @@ public class EndMenu : MonoBehaviour
 	/// <summary>
 	/// Shared by all instances; font size and color are reset before each use in OnGUI.
 	/// </summary>
-	private static GUIStyle time = new GUIStyle();
+	private static GUIStyle labelStyle = new GUIStyle();
 
 	private int currentSecond;
 
@@ -56,9 +56,9 @@ public class EndMenu : MonoBehaviour
 
 	private void Start()
 	{
-		EndMenu.time.normal.background = null;
-		EndMenu.time.normal.textColor = new Color(1f, 1f, 1f);
-		EndMenu.time.fontSize = 30;
+		EndMenu.labelStyle.normal.background = null;
+		EndMenu.labelStyle.normal.textColor = new Color(1f, 1f, 1f);
+		EndMenu.labelStyle.fontSize = 30;
 		// Ticks currentSecond once per second from one second after start, driving the staged
 		// reveal.
 		base.InvokeRepeating("Clock", 1f, 1f);
@@ -95,41 +95,41 @@ public class EndMenu : MonoBehaviour
 		GUI.matrix = Matrix4x4.TRS(new Vector3(0f, 0f, 0f), Quaternion.identity, this.m_vScaleVector);
 		GUI.depth = 0;
 		GUI.DrawTexture(new Rect(0f, 0f, this.m_fScreenWidth, this.m_fScreenHeight), this.m_tBackground);
-		EndMenu.time.normal.textColor = new Color(1f, 1f, 1f);
-		EndMenu.time.fontSize = 40;
+		EndMenu.labelStyle.normal.textColor = new Color(1f, 1f, 1f);
+		EndMenu.labelStyle.fontSize = 40;
 		int x = 51;
 		int y = 284;
 		int lineSpacing = 70;
 		// Player lines appear at seconds 2-4, a gap at 5, PC lines at 6-8, the winner after 9.
 		if (this.currentSecond > 1)
 		{
-			GUI.Label(new Rect(x, y, Screen.width / 2, Screen.height - 20), "Player Total Hits: " + this.playerTotalHits, EndMenu.time);
+			GUI.Label(new Rect(x, y, Screen.width / 2, Screen.height - 20), "Player Total Hits: " + this.playerTotalHits, EndMenu.labelStyle);
 		}
 		if (this.currentSecond > 2)
 		{
-			GUI.Label(new Rect(x, y + lineSpacing, Screen.width / 2, Screen.height - 20), "Player Successful Hits: " + this.playerSuccessfulHits, EndMenu.time);
+			GUI.Label(new Rect(x, y + lineSpacing, Screen.width / 2, Screen.height - 20), "Player Successful Hits: " + this.playerSuccessfulHits, EndMenu.labelStyle);
 		}
 		if (this.currentSecond > 3)
 		{
-			GUI.Label(new Rect(x, y + lineSpacing * 2, Screen.width / 2, Screen.height - 20), "Player Effectivity: " + this.playerEffectivity + "%", EndMenu.time);
+			GUI.Label(new Rect(x, y + lineSpacing * 2, Screen.width / 2, Screen.height - 20), "Player Effectivity: " + this.playerEffectivity + "%", EndMenu.labelStyle);
 		}
 		if (this.currentSecond > 5)
 		{
-			GUI.Label(new Rect(x, y + lineSpacing * 3, Screen.width / 2, Screen.height - 20), "PC AI Total Hits: " + this.enemyTotalHits, EndMenu.time);
+			GUI.Label(new Rect(x, y + lineSpacing * 3, Screen.width / 2, Screen.height - 20), "PC AI Total Hits: " + this.enemyTotalHits, EndMenu.labelStyle);
 		}
 		if (this.currentSecond > 6)
 		{
-			GUI.Label(new Rect(x, y + lineSpacing * 4, Screen.width / 2, Screen.height - 20), "PC AI Successful Hits: " + this.enemySuccessfulHits, EndMenu.time);
+			GUI.Label(new Rect(x, y + lineSpacing * 4, Screen.width / 2, Screen.height - 20), "PC AI Successful Hits: " + this.enemySuccessfulHits, EndMenu.labelStyle);
 		}
 		if (this.currentSecond > 7)
 		{
-			GUI.Label(new Rect(x, y + lineSpacing * 5, Screen.width / 2, Screen.height - 20), "PC AI Effectivity: " + this.enemyEffectivity + "%", EndMenu.time);
+			GUI.Label(new Rect(x, y + lineSpacing * 5, Screen.width / 2, Screen.height - 20), "PC AI Effectivity: " + this.enemyEffectivity + "%", EndMenu.labelStyle);
 		}
-		EndMenu.time.normal.textColor = new Color(0f, 1f, 1f);
-		EndMenu.time.fontSize = 40;
+		EndMenu.labelStyle.normal.textColor = new Color(0f, 1f, 1f);
+		EndMenu.labelStyle.fontSize = 40;
 		if (this.currentSecond > 9)
 		{
-			GUI.Label(new Rect(37f, 128f, Screen.width / 2, Screen.height - 20), this.winner, EndMenu.time);
+			GUI.Label(new Rect(37f, 128f, Screen.width / 2, Screen.height - 20), this.winner, EndMenu.labelStyle);
 		}
 		// OnGUI can run many times within second 9; the top ad is asked for once.
 		if (this.currentSecond == 9 && !this.adTopShown)
